@@ -1,6 +1,7 @@
 using System.Data;
 using System.IO;
 using System.Text;
+using System.Web;
 
 namespace MiteTo
 {
@@ -37,9 +38,8 @@ namespace MiteTo
     {
         public static void ShowAndRedirect(string message, string url)
         {
-            var r = System.Web.HttpContext.Current.Response;
-            r.Write("<script>alert('" + message + "');location='" + url + "'</script>");
-            r.End();
+            HttpContext.Current.Response.Write("<script>alert('" + message + "');location='" + url + "'</script>");
+            HttpContext.Current.Response.End();
         }
     }
 }
