@@ -12,8 +12,8 @@ using System.Data.OleDb;
 public partial class admin_Base_EditTemplate : conn
 {
     MiteTo.clsCookie cookie = new MiteTo.clsCookie();
-    protected static string strFileName = "";
-    protected static string strFilePath = "";
+    protected string strFileName { get => ViewState["n"] + ""; set => ViewState["n"] = value; }
+    protected string strFilePath { get => ViewState["p"] + ""; set => ViewState["p"] = value; }
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!this.IsPostBack)
