@@ -36,7 +36,7 @@ public partial class admin_Base_EditTemplate : conn
     }
     protected void read()
     {
-        txtFile.Text = MiteTo.clsFileOperations.writeFile(strFilePath + strFileName, "utf-8");
+        txtFile.Text = MiteTo.clsFileOperations.readFile(strFilePath + strFileName, "utf-8");
     }
     protected void DataGrid1_SelectedIndexChanged(object sender, EventArgs e)
     {

@@ -21,7 +21,7 @@ namespace MiteTo
             }
             return dt;
         }
-        public static string writeFile(string path, string encoding)
+        public static string readFile(string path, string encoding)
         {
             return File.ReadAllText(path, Encoding.GetEncoding(encoding));
         }
